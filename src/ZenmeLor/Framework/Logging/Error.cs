@@ -20,11 +20,13 @@ namespace ZenmeLor.Framework.Logging {
                         sw = File.CreateText(FILE_NAME);
                     // WriteLine("\n") emits the newline plus a line terminator, so each entry is
                     // preceded by blank lines.
-                    sw.WriteLine("\n");
-                    // No separator is added, so the message text runs straight on from the local
-                    // timestamp.
-                    sw.WriteLine(DateTime.Now.ToString()+message);
-                    sw.Close();
+                    using (sw) {
+                        sw.WriteLine("\n");
+                        // No separator is added, so the message text runs straight on from the local
+                        // timestamp.
+                        sw.WriteLine(DateTime.Now.ToString()+message);
+                        sw.Close();
+                    }
                 }
                 return 1;
             } catch (Exception exx) {
@@ -37,18 +39,19 @@ namespace ZenmeLor.Framework.Logging {
 		{
 			try
 			{
-				// Locking a parameter string only excludes callers passing the same instance, such
-				// as an interned literal; equal strings built at run time do not share the lock.
-				lock(filename)
+				lock(string.Intern(filename))
 				{
 					StreamWriter sw = null;
 					if (File.Exists(filename))
 						sw = File.AppendText(filename);
 					else
 						sw = File.CreateText(filename);
-					sw.WriteLine ("\n");
-					sw.WriteLine (DateTime.Now.ToString()+" : "+message);
-					sw.Close();
+					using(sw)
+					{
+						sw.WriteLine ("\n");
+						sw.WriteLine (DateTime.Now.ToString()+" : "+message);
+						sw.Close();
+					}
 				}
 				return 1;
 			}
@@ -63,7 +66,7 @@ namespace ZenmeLor.Framework.Logging {
 		FileStream file = null;	
 		try 
 		{	
-			lock(filename) 
+			lock(string.Intern(filename)) 
 			{
 				file = new FileStream(filename,
 					FileMode.OpenOrCreate,

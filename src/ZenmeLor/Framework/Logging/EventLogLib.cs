@@ -38,23 +38,24 @@ namespace ZenmeLor.Framework.Logging {
             EventLogType curEventLog;
             curEventLog = new EventLogType();
             try {
-                EventLog curEventFile = new EventLog();
-                // The argument is used as the log name, such as "Application", not as an event
-                // source.
-                curEventFile.Log = source;
+                using (EventLog curEventFile = new EventLog()) {
+                    // The argument is used as the log name, such as "Application", not as an event
+                    // source.
+                    curEventFile.Log = source;
 
-                EventLogEntryCollection eventLogCol = curEventFile.Entries;
-                // iNo is a zero-based position in the log, not the event ID; an index beyond the
-                // last entry leaves every field at its default.
-                if (iNo < eventLogCol.Count) {
-                    EventLogEntry curEvent = eventLogCol[iNo];
-                    curEventLog.MachineName = curEvent.MachineName;
-                    curEventLog.UserName = curEvent.UserName;
-                    curEventLog.TimeWritten = curEvent.TimeWritten;
-                    curEventLog.Source = curEvent.Source;
-                    curEventLog.Message = curEvent.Message;
-                    curEventLog.EventID = curEvent.EventID;
-                    curEventLog.Data = curEvent.Data;
+                    EventLogEntryCollection eventLogCol = curEventFile.Entries;
+                    // iNo is a zero-based position in the log, not the event ID; an index beyond the
+                    // last entry leaves every field at its default.
+                    if (iNo < eventLogCol.Count) {
+                        EventLogEntry curEvent = eventLogCol[iNo];
+                        curEventLog.MachineName = curEvent.MachineName;
+                        curEventLog.UserName = curEvent.UserName;
+                        curEventLog.TimeWritten = curEvent.TimeWritten;
+                        curEventLog.Source = curEvent.Source;
+                        curEventLog.Message = curEvent.Message;
+                        curEventLog.EventID = curEvent.EventID;
+                        curEventLog.Data = curEvent.Data;
+                    }
                 }
             } catch (Exception exx) {
                 // Errors are logged and swallowed, so the caller cannot tell failure from an index
