@@ -29,7 +29,7 @@ namespace ZenmeLor.Framework.Logging {
                     }
                 }
                 return 1;
-            } catch (Exception exx) {
+            } catch (Exception) {
                 // Any failure, including a denied write to the drive root, is reported only as 0.
                 return 0;
             }
@@ -55,7 +55,7 @@ namespace ZenmeLor.Framework.Logging {
 				}
 				return 1;
 			}
-			catch(Exception exx)
+			catch(Exception)
 			{
 				return 0;
 			}
@@ -85,7 +85,7 @@ namespace ZenmeLor.Framework.Logging {
 			}
 			Ret = 1;
 		} 
-		catch(Exception e)
+		catch(Exception)
 		{
 		} 
 		finally
